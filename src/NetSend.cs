@@ -50,10 +50,10 @@ namespace WelnoVo
 
 		[DllImport("NetApi32")]
 		public static extern int NetMessageBufferSend(
-			uint ServerName,
-			uint MsgName,
-			uint FromName,
-			uint Buffer,
+			IntPtr ServerName,
+			IntPtr MsgName,
+			IntPtr FromName,
+			IntPtr Buffer,
 			ulong BufferLen);
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace WelnoVo
 		{
 			ulong BufferLength;
 			Int32 _Error;
-			uint ToName,FromName,Message_UINT;
+			IntPtr ToName,FromName,Message_UINT;
 			string lstrServerName = "";
 
 			// Every step that can throw sits inside this try. A null message, an unresolvable name
@@ -163,6 +163,7 @@ namespace WelnoVo
 		private string lstrLogData;
 		private bool lbolProvideHelp;
 		private System.Windows.Forms.Button lbtnGroup;
+		private System.Windows.Forms.Button lbtnHelp;
 		private bool lbolUpdateList;
 		public Form1()
 		{
@@ -662,9 +663,9 @@ namespace WelnoVo
 		/// <param name="e"></param>
 		private void lmenu2Del_Click(object sender, System.EventArgs e)
 		{
-			foreach(int selected in listSelectedCom.SelectedIndices)
+			for(int selected=listSelectedCom.SelectedIndices.Count-1; selected>=0; selected--)
 			{
-				listSelectedCom.Items.RemoveAt(selected);
+				listSelectedCom.Items.RemoveAt(listSelectedCom.SelectedIndices[selected]);
 			}
 		}
 
@@ -686,6 +687,8 @@ namespace WelnoVo
 		private void lmenuSel_SelAll_Click(object sender, System.EventArgs e)
 		{
 			listSelectedCom.Select();
+			for(int i=0; i<listSelectedCom.Items.Count; i++)
+				listSelectedCom.SetSelected(i, true);
 		}
 
 		private void lbtnMinimize_Click(object sender, System.EventArgs e)

@@ -244,7 +244,7 @@ namespace WelnoVo
 			this.Name = "Scheduler";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Scheduler";
-			this.Load += new System.EventHandler(this.Scheduler_Load);
+			this.Shown += new System.EventHandler(this.Scheduler_Load);
 			this.ResumeLayout(false);
 
 		}
@@ -368,7 +368,7 @@ namespace WelnoVo
 		private void Scheduler_Load(object sender, System.EventArgs e)
 		{
 			// The listing runs on another thread so the dialog appears without waiting for the
-			// shell.
+			// shell. It starts once the dialog is shown, when its controls are no longer being set up.
 			ThreadStart ts = new ThreadStart(this.loadAt); //on a thread so it couldnt hung the application
 			Thread th = new Thread(ts);
 			th.Start();
