@@ -44,21 +44,21 @@ int NetMessageBufferSend(const uint16_t *servername, const uint16_t *msgname,
 	const uint16_t *fromname, const uint8_t *buf, unsigned long long buflen)
 {
 	FILE *out;
+	int failed;
 	(void)servername;
 	errno = 0;
 	out = fopen("Messenger.txt", "ab");
-	if (!out)
-		return errno ? errno : 1;
-	fputs("From: ", out);
-	put_utf16(out, fromname, -1);
-	fputs("\nTo: ", out);
-	put_utf16(out, msgname, -1);
-	fputs("\n", out);
-	put_utf16(out, (const uint16_t *)buf, (long long)(buflen / 2));
-	fputs("\n\n", out);
-	if (ferror(out)) {
-		fclose(out);
-		return errno ? errno : 1;
+	if (out) {
+		fputs("From: ", out);
+		put_utf16(out, fromname, -1);
+		fputs("\nTo: ", out);
+		put_utf16(out, msgname, -1);
+		fputs("\n", out);
+		put_utf16(out, (const uint16_t *)buf, (long long)(buflen / 2));
+		fputs("\n\n", out);
+		failed = ferror(out);
+		if (fclose(out) == 0 && !failed)
+			return 0;
 	}
-	return fclose(out) == 0 ? 0 : (errno ? errno : 1);
+	return errno ? errno : 1;
 }
