@@ -54,7 +54,7 @@ namespace WelnoVo
 			IntPtr MsgName,
 			IntPtr FromName,
 			IntPtr Buffer,
-			ulong BufferLen);
+			uint BufferLen);
 
 		/// <summary>
 		/// Constructor. Get the hostname where the software runs.
@@ -79,7 +79,7 @@ namespace WelnoVo
 
 		public bool Send(string ServerName , string Message)
 		{
-			ulong BufferLength;
+			uint BufferLength;
 			Int32 _Error;
 			IntPtr ToName,FromName,Message_UINT;
 			string lstrServerName = "";
@@ -91,15 +91,20 @@ namespace WelnoVo
 				IPHostEntry ClientIP = new IPHostEntry();
 				// The length is counted in bytes of UTF-16 characters, two per character. A
 				// 5-character message gives 10, and an empty message gives 0.
-				BufferLength = (ulong)Message.Length * 2;
+				BufferLength = (uint)Message.Length * 2;
 
 				FromName = GetAddress(ThisComputer);
 				Message_UINT = GetAddress(Message);
 
 				// The recipient may be a host name or an IP address. The resolved HostName, not
-				// the text as typed, becomes the destination.
-				ClientIP = Dns.Resolve(ServerName);
-				lstrServerName = ClientIP.HostName;
+				// the text as typed, becomes the destination. "*", every computer in the domain,
+				// is not a host and goes as it is.
+				lstrServerName = ServerName;
+				if(ServerName != "*")
+				{
+					ClientIP = Dns.Resolve(ServerName);
+					lstrServerName = ClientIP.HostName;
+				}
 				ToName = GetAddress(lstrServerName);
 			}
 			catch (Exception nullex)
@@ -236,7 +241,8 @@ namespace WelnoVo
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
 			// The buddy list loads on a separate thread so the form can show without waiting for
-			// the file. lobjSender is only created at the end of loadData.
+			// the file; its items are added on the form's own thread. lobjSender is only created
+			// at the end of loadData.
 			ThreadStart myThreadDelegate = new ThreadStart(loadData);
 			Thread myThread = new Thread(myThreadDelegate);
 			myThread.Start();
@@ -255,7 +261,9 @@ namespace WelnoVo
 
 			lobjConfigXml = new XmlDocument();
 			// The path is relative to the current directory, the same place updateLogs and the
-			// save menu use.
+			// save menu use. On the first run it is made from the template.
+			if(!File.Exists("NetData.xml"))
+				SetTemplate("NetData.xml");
 			lobjConfigXml.Load("NetData.xml");
 
 			// Each Name element is expected to be followed by its Tag sibling, the layout
@@ -265,7 +273,7 @@ namespace WelnoVo
 			{
 				mylistViewItem = new ListViewItem(lnode.InnerText, 0);
 				mylistViewItem.Tag = lnode.NextSibling.InnerText;
-				llstViewNetCom.Items.Add(mylistViewItem);
+				llstViewNetCom.Invoke(new MethodInvoker(delegate { llstViewNetCom.Items.Add(mylistViewItem); }));
 			}
 			// The document is not kept; lmenuRefresh_Click reloads NetData.xml from disk before
 			// saving.
@@ -320,8 +328,9 @@ namespace WelnoVo
 				
 				// Entries have the form "display:target", and the part after the first colon is
 				// sent to. "Reception:PC12" sends to "PC12". The entries built here by selection
-				// and drag always contain a colon.
-				if(lobjSender.Send(listSelectedCom.Items[i].ToString().Split(':')[1],mesg))
+				// and drag always contain a colon; text dropped from elsewhere may not, and then
+				// names the target itself.
+				if(lobjSender.Send(listSelectedCom.Items[i].ToString().Substring(listSelectedCom.Items[i].ToString().IndexOf(':')+1),mesg))
 				{
 					ltxtMesg.AppendText("Message Sent to "+
 						listSelectedCom.Items[i].ToString()+"\r\n");
@@ -915,7 +924,7 @@ namespace WelnoVo
 			// false only when both a recipient and a message are present.
 			if(listSelectedCom.Items.Count > 0  && ltxtMesg.Text !="")
 			{
-				string comName = listSelectedCom.Items[0].ToString().Split(':')[1];
+				string comName = listSelectedCom.Items[0].ToString().Substring(listSelectedCom.Items[0].ToString().IndexOf(':')+1);
 				lobjSchedule = new Scheduler(comName, ltxtMesg.Text,false);
 				lobjSchedule.ShowDialog();
 			}

@@ -344,8 +344,9 @@ namespace WelnoVo
 					sIn.AutoFlush = true;
 					//send comnand to the process
 					sIn.WriteLine(command);
-					//is it executed?
-					lbolAdded = true;
+					//is it executed? (the bare listing adds no job)
+					if(command != "at")
+						lbolAdded = true;
 					//close IN
 					sIn.Close();
 					//Receive data from process
@@ -355,14 +356,28 @@ namespace WelnoVo
 					//this will be used to examine the data in 'at'
 					//if error occured(no schedule is set) or some
 					//other mesg
-					ltxtMesg.Text = test.Replace("Microsoft Windows 2000 [Version 5.00.2195]","").Replace("(C) Copyright 1985-2000 Microsoft Corp.","").Replace("\n","\r\n").Substring(9) ;
-					ltxtMesg.Text +=  sErr.ReadToEnd();
+					test = test.Replace("Microsoft Windows 2000 [Version 5.00.2195]","").Replace("(C) Copyright 1985-2000 Microsoft Corp.","").Replace("\n","\r\n").Substring(9) ;
+					test +=  sErr.ReadToEnd();
+					onOwnThread(delegate { ltxtMesg.Text = test; });
 				}
 				catch(Exception e)
 				{
-					ltxtMesg.Text = "Error Was Occure : " + e.Message;
+					onOwnThread(delegate { ltxtMesg.Text = "Error Was Occure : " + e.Message; });
+				}
+				finally
+				{
+					myP.Close();
 				}
 			}
+		}
+		//loadAt runs Add on the listing thread: the controls are touched on their own thread,
+		//or directly once the dialog is closed and has no window left
+		void onOwnThread(MethodInvoker tobjWork)
+		{
+			if(ltxtMesg.InvokeRequired && ltxtMesg.IsHandleCreated)
+				ltxtMesg.Invoke(tobjWork);
+			else
+				tobjWork();
 		}
 
 		private void Scheduler_Load(object sender, System.EventArgs e)
@@ -377,12 +392,12 @@ namespace WelnoVo
 		{
 			// A bare "at" lists the jobs already scheduled into the message box.
 			Add("at");
-			ltxtMesg.Select(1,0);
+			onOwnThread(delegate { ltxtMesg.Select(1,0); });
 		}
 		//destroy this class
 		private void lbtnOK_Click(object sender, System.EventArgs e)
 		{
-			// Schedules only if Add has not already run here, or notall was not set.
+			// Schedules only if no job has been added here yet and notall was not set.
 			if(!lbolAdded) //if still not added
 				Add(this.createCommand());//lets do it!
 			this.Close();//close it

@@ -41,7 +41,7 @@ static void put_utf16(FILE *out, const uint16_t *text, long long count)
 }
 
 int NetMessageBufferSend(const uint16_t *servername, const uint16_t *msgname,
-	const uint16_t *fromname, const uint8_t *buf, unsigned long long buflen)
+	const uint16_t *fromname, const uint8_t *buf, uint32_t buflen)
 {
 	FILE *out;
 	int failed;

@@ -23,6 +23,8 @@ namespace WelnoVo.Tests
 			string lstrDir = Path.Combine(Path.GetTempPath(), "netsend-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(lstrDir);
 			Environment.CurrentDirectory = lstrDir;
+			// As under a debugger on Windows: a control touched from a thread other than its own throws.
+			Control.CheckForIllegalCrossThreadCalls = true;
 		}
 
 		public void Dispose()
@@ -46,7 +48,10 @@ namespace WelnoVo.Tests
 		private static void WaitFor(Func<bool> condition)
 		{
 			for (int i = 0; i < 500 && !condition(); i++)
+			{
+				Application.DoEvents();
 				Thread.Sleep(20);
+			}
 			Assert.True(condition());
 		}
 
@@ -89,6 +94,11 @@ namespace WelnoVo.Tests
 			Assert.Contains("Application Started at :", File.ReadAllText("Log.txt"));
 			Assert.Contains("Load Buddies successfully", File.ReadAllText("Log.txt"));
 			Assert.Equal("earlier run", File.ReadAllText("Log.old"));
+			// First run: no NetData.xml yet.
+			File.Delete("NetData.xml");
+			using (Form1 form = Open())
+				Assert.Empty(Find<ListView>(form, "llstViewNetCom").Items);
+			Assert.True(File.Exists("NetData.xml"));
 		}
 
 		[Fact]
@@ -160,7 +170,7 @@ namespace WelnoVo.Tests
 		[Fact]
 		public void SendReportsEachRecipientAndLogsIt()
 		{
-			WriteNetData(Computer("localhost", "localhost"), Computer("Reception", "PC12"));
+			WriteNetData(Computer("localhost", "localhost"), Computer("Reception", "PC12"), Computer("All in the Domain", "*"));
 			using (Form1 form = Open())
 			{
 				foreach (ListViewItem item in Find<ListView>(form, "llstViewNetCom").Items)
@@ -169,10 +179,11 @@ namespace WelnoVo.Tests
 				TextBox board = Find<TextBox>(form, "ltxtMesg");
 				board.Text = "Lunch\r\nat one";
 				Find<Button>(form, "lbtnSend").PerformClick();
-				Assert.Equal("Message Sent to localhost:localhost\r\nFaild to send to Reception:PC12 ***\r\n", board.Text);
+				Assert.Equal("Message Sent to localhost:localhost\r\nFaild to send to Reception:PC12 ***\r\nMessage Sent to All in the Domain:*\r\n", board.Text);
 				Assert.Empty(Find<ListBox>(form, "listSelectedCom").Items);
 			}
-			Assert.Equal("From: " + Dns.GetHostName() + "\nTo: localhost\nLunch\r\nat one\n\n", File.ReadAllText("Messenger.txt"));
+			Assert.Equal("From: " + Dns.GetHostName() + "\nTo: localhost\nLunch\r\nat one\n\n" +
+				"From: " + Dns.GetHostName() + "\nTo: *\nLunch\r\nat one\n\n", File.ReadAllText("Messenger.txt"));
 			string log = File.ReadAllText("Log.txt");
 			Assert.Contains("Message Sent to :localhost:localhost", log);
 			Assert.Contains("Fail to sent to :Reception:PC12", log);
@@ -191,7 +202,14 @@ namespace WelnoVo.Tests
 				Find<Button>(dialog, "lbtnAdd").PerformClick();
 				Assert.Contains("Added a new job with job ID = 1", board.Text);
 			}
-			Assert.Equal("1     14:30   net send PC12 Lunch  cake now 100\n", File.ReadAllText("AtJobs.txt"));
+			// OK without Add schedules the message; the listing that ran first is no job.
+			Scheduler second = new Scheduler("PC7", "Tea", false);
+			second.Show();
+			WaitFor(() => Find<TextBox>(second, "ltxtMesg").Text.Contains("14:30"));
+			Find<TextBox>(second, "ltxtHour").Text = "9";
+			Find<TextBox>(second, "ltxtMinute").Text = "5";
+			Find<Button>(second, "lbtnOK").PerformClick();
+			Assert.Equal("1     14:30   net send PC12 Lunch  cake now 100\n2     9:5     net send PC7 Tea\n", File.ReadAllText("AtJobs.txt"));
 		}
 
 		[Fact]
