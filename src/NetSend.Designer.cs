@@ -14,7 +14,7 @@ namespace WelnoVo
 			this.lconMenuNetCom = new System.Windows.Forms.ContextMenu();
 			this.lmenuGetList = new System.Windows.Forms.MenuItem();
 			this.lmenuAddNew = new System.Windows.Forms.MenuItem();
-			this.lmenuRefresh = new System.Windows.Forms.MenuItem();
+			this.lmenuSave = new System.Windows.Forms.MenuItem();
 			this.lmenuDelete = new System.Windows.Forms.MenuItem();
 			this.lmenuRename = new System.Windows.Forms.MenuItem();
 			this.limgLstBig_B = new System.Windows.Forms.ImageList(this.components);
@@ -23,7 +23,7 @@ namespace WelnoVo
 			this.lconMenuSelCon = new System.Windows.Forms.ContextMenu();
 			this.lmenuSel_SelAll = new System.Windows.Forms.MenuItem();
 			this.lmenu2Del = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.lmenu2Clear = new System.Windows.Forms.MenuItem();
 			this.lmenu2AddNew = new System.Windows.Forms.MenuItem();
 			this.ltxtMesg = new System.Windows.Forms.TextBox();
 			this.lbtnSelect = new System.Windows.Forms.Button();
@@ -61,7 +61,7 @@ namespace WelnoVo
 			this.lconMenuNetCom.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.lmenuGetList,
 																						  this.lmenuAddNew,
-																						  this.lmenuRefresh,
+																						  this.lmenuSave,
 																						  this.lmenuDelete,
 																						  this.lmenuRename});
 			// 
@@ -79,12 +79,12 @@ namespace WelnoVo
 			this.lmenuAddNew.Click += new System.EventHandler(this.lmenuAddNew_Click);
 			this.lmenuAddNew.Select += new System.EventHandler(this.MenuNetCom_Select);
 			// 
-			// lmenuRefresh
+			// lmenuSave
 			// 
-			this.lmenuRefresh.Index = 2;
-			this.lmenuRefresh.Text = "Save Computer List";
-			this.lmenuRefresh.Click += new System.EventHandler(this.lmenuRefresh_Click);
-			this.lmenuRefresh.Select += new System.EventHandler(this.MenuNetCom_Select);
+			this.lmenuSave.Index = 2;
+			this.lmenuSave.Text = "Save Computer List";
+			this.lmenuSave.Click += new System.EventHandler(this.lmenuSave_Click);
+			this.lmenuSave.Select += new System.EventHandler(this.MenuNetCom_Select);
 			// 
 			// lmenuDelete
 			// 
@@ -126,7 +126,7 @@ namespace WelnoVo
 			this.lconMenuSelCon.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.lmenuSel_SelAll,
 																						  this.lmenu2Del,
-																						  this.menuItem1,
+																						  this.lmenu2Clear,
 																						  this.lmenu2AddNew});
 			// 
 			// lmenuSel_SelAll
@@ -141,11 +141,11 @@ namespace WelnoVo
 			this.lmenu2Del.Text = "Delete";
 			this.lmenu2Del.Click += new System.EventHandler(this.lmenu2Del_Click);
 			// 
-			// menuItem1
+			// lmenu2Clear
 			// 
-			this.menuItem1.Index = 2;
-			this.menuItem1.Text = "Clear All";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.lmenu2Clear.Index = 2;
+			this.lmenu2Clear.Text = "Clear All";
+			this.lmenu2Clear.Click += new System.EventHandler(this.lmenu2Clear_Click);
 			// 
 			// lmenu2AddNew
 			// 

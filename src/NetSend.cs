@@ -145,7 +145,7 @@ namespace WelnoVo
 		public bool lbolUpdate;
 		private System.Windows.Forms.MenuItem lmenuGetList;
 		private System.Windows.Forms.MenuItem lmenuAddNew;
-		private System.Windows.Forms.MenuItem lmenuRefresh;
+		private System.Windows.Forms.MenuItem lmenuSave;
 		private System.Windows.Forms.MenuItem lmenuDelete;
 		private System.Windows.Forms.ContextMenu lconMenuNetCom;
 		private System.Windows.Forms.ListBox listSelectedCom;
@@ -155,7 +155,7 @@ namespace WelnoVo
 		private System.Windows.Forms.MenuItem lmenu2Del;
 		private System.Windows.Forms.MenuItem lmenuRename;
 		private System.Windows.Forms.Label lblMsg;
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem lmenu2Clear;
 		private System.Windows.Forms.Button lbtnShedule;
 		private System.Xml.XmlDocument lobjConfigXml;
 		private System.Windows.Forms.Button lbtnMinimize;
@@ -267,7 +267,7 @@ namespace WelnoVo
 			lobjConfigXml.Load("NetData.xml");
 
 			// Each Name element is expected to be followed by its Tag sibling, the layout
-			// lmenuRefresh_Click writes: <Computer><Name>..</Name><Tag>..</Tag></Computer>.
+			// lmenuSave_Click writes: <Computer><Name>..</Name><Tag>..</Tag></Computer>.
 			XmlNodeList lobjNodeList = lobjConfigXml.GetElementsByTagName("Name");
 			foreach(XmlNode lnode in lobjNodeList)
 			{
@@ -275,7 +275,7 @@ namespace WelnoVo
 				mylistViewItem.Tag = lnode.NextSibling.InnerText;
 				llstViewNetCom.Invoke(new MethodInvoker(delegate { llstViewNetCom.Items.Add(mylistViewItem); }));
 			}
-			// The document is not kept; lmenuRefresh_Click reloads NetData.xml from disk before
+			// The document is not kept; lmenuSave_Click reloads NetData.xml from disk before
 			// saving.
 			lobjConfigXml = null;
 			lstrLogData += "Load Buddies successfully \n";
@@ -497,7 +497,7 @@ namespace WelnoVo
 		private void SetTemplate(String tstrFileName)
 		{
 			XmlDocument myDoc = new XmlDocument();
-			// The template supplies the one Computers element that lmenuRefresh_Click looks up
+			// The template supplies the one Computers element that lmenuSave_Click looks up
 			// with index [0].
 			myDoc.LoadXml("<?xml version=\"1.0\"?>"+
 				"<Domain>" +
@@ -537,7 +537,7 @@ namespace WelnoVo
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void lmenuRefresh_Click(object sender, System.EventArgs e)
+		private void lmenuSave_Click(object sender, System.EventArgs e)
 		{
 			llstViewNetCom.Refresh();
 			lobjConfigXml = new XmlDocument();
@@ -683,7 +683,7 @@ namespace WelnoVo
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void lmenu2Clear_Click(object sender, System.EventArgs e)
 		{
 			listSelectedCom.Items.Clear();
 		}
