@@ -244,7 +244,7 @@ namespace WelnoVo
 			this.Name = "Scheduler";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Scheduler";
-			this.Shown += new System.EventHandler(this.Scheduler_Load);
+			this.Shown += new System.EventHandler(this.Scheduler_Shown);
 			this.ResumeLayout(false);
 
 		}
@@ -310,7 +310,6 @@ namespace WelnoVo
 					StreamWriter sIn;
 					StreamReader sOut,sErr;
 					OperatingSystem vWin = Environment.OSVersion;
-					Version vWinVersion = vWin.Version;
 					//Create the info about the process
 					if(vWin.Platform.ToString().CompareTo("Win32Windows")==0)
 					{
@@ -350,15 +349,15 @@ namespace WelnoVo
 					//close IN
 					sIn.Close();
 					//Receive data from process
-					string test = sOut.ReadToEnd();
+					string lstrOutput = sOut.ReadToEnd();
 					
 					//write the redirected output to the mesg box
 					//this will be used to examine the data in 'at'
 					//if error occured(no schedule is set) or some
 					//other mesg
-					test = test.Replace("Microsoft Windows 2000 [Version 5.00.2195]","").Replace("(C) Copyright 1985-2000 Microsoft Corp.","").Replace("\n","\r\n").Substring(9) ;
-					test +=  sErr.ReadToEnd();
-					onOwnThread(delegate { ltxtMesg.Text = test; });
+					lstrOutput = lstrOutput.Replace("Microsoft Windows 2000 [Version 5.00.2195]","").Replace("(C) Copyright 1985-2000 Microsoft Corp.","").Replace("\n","\r\n").Substring(9) ;
+					lstrOutput +=  sErr.ReadToEnd();
+					onOwnThread(delegate { ltxtMesg.Text = lstrOutput; });
 				}
 				catch(Exception e)
 				{
@@ -380,7 +379,7 @@ namespace WelnoVo
 				tobjWork();
 		}
 
-		private void Scheduler_Load(object sender, System.EventArgs e)
+		private void Scheduler_Shown(object sender, System.EventArgs e)
 		{
 			// The listing runs on another thread so the dialog appears without waiting for the
 			// shell. It starts once the dialog is shown, when its controls are no longer being set up.
