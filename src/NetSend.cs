@@ -81,7 +81,7 @@ namespace WelnoVo
 		{
 			uint BufferLength;
 			Int32 _Error;
-			IntPtr ToName,FromName,Message_UINT;
+			IntPtr ToName,FromName,MessageBuffer;
 			string lstrServerName = "";
 
 			// Every step that can throw sits inside this try. A null message, an unresolvable name
@@ -94,7 +94,7 @@ namespace WelnoVo
 				BufferLength = (uint)Message.Length * 2;
 
 				FromName = GetAddress(ThisComputer);
-				Message_UINT = GetAddress(Message);
+				MessageBuffer = GetAddress(Message);
 
 				// The recipient may be a host name or an IP address. The resolved HostName, not
 				// the text as typed, becomes the destination. "*", every computer in the domain,
@@ -114,7 +114,7 @@ namespace WelnoVo
 			}
              
             // The native call is outside the try, so nothing it does is turned into lstrError.
-            _Error = NetMessageBufferSend(FromName, ToName, FromName, Message_UINT, BufferLength);
+            _Error = NetMessageBufferSend(FromName, ToName, FromName, MessageBuffer, BufferLength);
 			// Only a positive result code counts as failure. The code itself is not kept, and
 			// lstrError is not set on this path.
 			if(_Error > 0)
@@ -405,8 +405,7 @@ namespace WelnoVo
 
 						string via = "WinNT://"+lstrDomain;
 						string logon = lstrDomain  + @"\" + lstrUser;
-						string pass = lstrPass;
-						DirectoryEntry ldomains = new DirectoryEntry( via,logon,pass);
+						DirectoryEntry ldomains = new DirectoryEntry( via,logon,lstrPass);
 						DirectoryEntries lcomputer = ldomains.Children;
 						try
 						{
@@ -810,8 +809,8 @@ namespace WelnoVo
 
 			// Create truncates Log.txt. FileShare.Read lets the log be opened for reading while it
 			// is being written.
-			FileStream appRead = new FileStream(tstrCurrentPath+"\\Log.txt",FileMode.Create, FileAccess.Write, FileShare.Read);
-			StreamWriter writer = new StreamWriter(appRead);
+			FileStream logStream = new FileStream(tstrCurrentPath+"\\Log.txt",FileMode.Create, FileAccess.Write, FileShare.Read);
+			StreamWriter writer = new StreamWriter(logStream);
 			// Each '\n'-separated part becomes one line. A trailing "\n" in the data yields a
 			// final empty line.
 			foreach(string line in lstrLogData.Split('\n'))
@@ -819,7 +818,7 @@ namespace WelnoVo
 				writer.WriteLine(line);
 			}
 			writer.Close();
-			appRead.Close();
+			logStream.Close();
 			
 
 		
@@ -900,14 +899,14 @@ namespace WelnoVo
 		{
 			String tstrCurrentPath = System.Environment.CurrentDirectory;
 			// Append creates Log.txt if it is missing and otherwise adds after the existing text.
-			FileStream appRead = new FileStream(tstrCurrentPath+"\\Log.txt",FileMode.Append,FileAccess.Write, FileShare.Read);
-			StreamWriter writer = new StreamWriter(appRead);
+			FileStream logStream = new FileStream(tstrCurrentPath+"\\Log.txt",FileMode.Append,FileAccess.Write, FileShare.Read);
+			StreamWriter writer = new StreamWriter(logStream);
 			foreach(string line in data.Split('\n'))
 			{
 				writer.WriteLine(line);
 			}
 			writer.Close();
-			appRead.Close();
+			logStream.Close();
 		}
 
 		/// <summary>
